@@ -412,6 +412,11 @@ namespace Elsanex.Vista4gl {
             this.CheckOutstandingChanges();
         }
 
+        private void ExitToolStripMenuItem_Click(object sender, EventArgs e) {
+            // Closing runs FormClosing, which asks about unsaved changes.
+            this.Close();
+        }
+
         private void LoginCancelChanges_Click(object sender, EventArgs e) {
             DialogResult choice = MessageBox.Show("Are you sure you want to cancel your outstanding changes?", "Cancel Changes", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if(choice == DialogResult.No) {

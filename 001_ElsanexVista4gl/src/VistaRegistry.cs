@@ -73,7 +73,7 @@ namespace Elsanex.Vista4gl
 				{
 					SectionKeys[i][j] = ProgramKeys[i].OpenSubKey(SectionKeyNames[i][j], IsWriteable);
 
-					if (SectionKeyNames[i][j] == "Logins")
+					if (string.Equals(SectionKeyNames[i][j], "Logins", StringComparison.OrdinalIgnoreCase))
 					{
 						loginsKey = SectionKeys[i][j];
 						for (int logKey = 0; logKey < 100; logKey++)
