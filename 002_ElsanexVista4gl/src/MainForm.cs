@@ -414,7 +414,7 @@ namespace Elsanex.Vista4gl
                     SendResult((eAddress.AddressPostalType) this.formattedResult.Tag);
                 else
                     if (this.formattedResult.TextLength > 0)
-                         Clipboard.SetText(string.Concat(this.formattedResult.Lines));
+                         Clipboard.SetText(string.Join(Environment.NewLine, this.formattedResult.Lines));
         }
 
         private void SendResult(eAddress.AddressPostalType chosenAddress)
@@ -605,7 +605,7 @@ namespace Elsanex.Vista4gl
         private void copyToolStripButton_Click(object sender, EventArgs e)
         {
             if (this.formattedResult.TextLength > 0)
-                Clipboard.SetText(string.Concat(this.formattedResult.Lines));
+                Clipboard.SetText(string.Join(Environment.NewLine, this.formattedResult.Lines));
         }
 
         private void countryStandalone_TextChanged(object sender, EventArgs e)
