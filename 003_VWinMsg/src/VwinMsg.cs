@@ -15,6 +15,7 @@ using log4net;
 
 using Caldaria.Utilities.Win32Api;
 using Caldaria.Utilities.VWinMsgLibrary;
+using VWinPayments;
 
 namespace VWinMsg
 {
@@ -133,7 +134,7 @@ namespace VWinMsg
                     if (WindowState == FormWindowState.Minimized)
                     {
                         IntPtr hWnd = GetForegroundWindow();
-                        owner = new WindowWrapper(hWnd);
+                        owner = hWnd == IntPtr.Zero ? null : new WindowWrapper(hWnd);
                     }
                     else
                     {
@@ -284,7 +285,7 @@ namespace VWinMsg
             if (!ClientRunning)
             {
                 string WwinPath = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\VISTA\Client\Vwin").GetValue("Path", @"C:\Program Files\Northwind Systems\VISTA Client Services\").ToString();
-                WwinPath = WwinPath + @"\Vwin.exe";
+                WwinPath = System.IO.Path.Combine(WwinPath, "Vwin.exe");
                 Program.Log.Debug("WWin path= " + WwinPath + "\n");
 
                 // Launch the Application specified by jobName
@@ -320,7 +321,7 @@ namespace VWinMsg
         public string TaskName(string SharedMemoryName, uint NumBytes)
         {
 
-            hHandle = NTKernel.OpenFileMapping(NTKernel.File_Map_All_Access,
+            IntPtr hHandle = NTKernel.OpenFileMapping(NTKernel.File_Map_All_Access,
             false, SharedMemoryName);
 
             if (IntPtr.Zero == hHandle)
@@ -511,7 +512,15 @@ namespace VWinMsg
 
             message.data = Encoding.ASCII.GetString(state.buffer, message.dataOffset, message.messageLength - message.dataOffset);
 
-            this.MessageReceived(message);
+            try
+            {
+                this.MessageReceived(message);
+            }
+            catch (Exception e)
+            {
+                // A message refused, or one that could not be acted on, is reported in the log
+                Program.Log.Error("Message " + message.headerOpCode + " not acted on", e);
+            }
 
 
             // There  might be more data, so store the data received so far.
@@ -582,7 +591,7 @@ namespace VWinMsg
 
         private void VwinMsg_Load(object sender, EventArgs e)
         {
-
+            hHandle = this.Handle;
         }
 
         private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
@@ -600,7 +609,6 @@ namespace VWinMsg
 
         private void VwinMsg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
             listeningTcpThread.Abort();
             listeningUdpThread.Abort();
         }
@@ -647,7 +655,7 @@ namespace VWinMsg
 
             for (int i = offset; i < buffer.Length && i < offset + count; i++)
             {
-                if (buffer[i] != chr || i + 1 == buffer.Length || i + 1 == offset + count)
+                if (buffer[i] != chr)
                 {
                     if (chr != NONE)
                         DumpChar((byte)chr, cnt, dumped);
