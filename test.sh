@@ -8,5 +8,10 @@ cd "$(dirname "$0")"
 dotnet build Vista.slnx
 scratch=$(mktemp -d)
 export MONO_IOMAP=all MONO_REGISTRY_PATH="$scratch/machine" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
-HOME="$scratch" unshare -n sh -c 'ip link set lo up; xvfb-run -a dotnet test Vista.slnx --no-build'
+# Each part's tests run in a test host of their own: under Mono, WCF calls in one host can hang once another
+# part's tests have left Windows Forms state behind in it.
+HOME="$scratch" unshare -n sh -c 'ip link set lo up
+  for part in RegEdit EAddress VWinMsg Payments; do
+    xvfb-run -a dotnet test tests/Vista.Tests.csproj --no-build --filter "FullyQualifiedName~Vista.Tests.$part." || exit 1
+  done'
 rm -rf "$scratch"

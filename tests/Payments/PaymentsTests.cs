@@ -6,7 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using System.Threading.Tasks;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using CardService;
 using Elsanex.Vista.CcawsCommon;
@@ -24,9 +24,7 @@ namespace Vista.Tests.Payments
 
 		public CardServiceFixture()
 		{
-			// Opened on a pool thread: a host opened under the test thread's Windows Forms
-			// synchronization context would wait for that thread, which waits for the host.
-			Service = Task.Run(() => CardAuthorisationService.Start(Url)).Result;
+			Service = OnThreadOfItsOwn(() => CardAuthorisationService.Start(Url));
 		}
 
 		public static int FreePort()
@@ -36,6 +34,29 @@ namespace Vista.Tests.Payments
 			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 			return port;
+		}
+
+		/// <summary>
+		/// Runs work on a new thread, which has no synchronization context: under Mono a WCF call or
+		/// host can wait on the thread of a Windows Forms synchronization context, so the example
+		/// turns it off too.
+		/// </summary>
+		public static T OnThreadOfItsOwn<T>(Func<T> work)
+		{
+			T result = default(T);
+			Exception error = null;
+			Thread thread = new Thread(() =>
+			{
+				try { result = work(); }
+				catch (Exception e) { error = e; }
+			});
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			thread.Start();
+			thread.Join();
+			WindowsFormsSynchronizationContext.AutoInstall = true;
+			if (error != null)
+				ExceptionDispatchInfo.Capture(error).Throw();
+			return result;
 		}
 
 		public void Dispose()
@@ -59,43 +80,34 @@ namespace Vista.Tests.Payments
 		}
 
 		/// <summary>
-		/// Hands the pairs to ProcessRequest as the Vista client does. A timer stands for the user:
-		/// once an error has enabled the progress window's button, it keeps the window's lines in
-		/// waitedOn and presses the button.
+		/// Hands the pairs to ProcessRequest as the Vista client does, while a timer stands for the
+		/// user: once an error has enabled the progress window's button, it keeps the window's lines
+		/// in waitedOn and presses the button.
 		/// </summary>
 		string Run(string pairs, string encryptedCard = null)
 		{
 			waitedOn = null;
-			// As the example does: no Windows Forms synchronization context, on which Mono's WCF
-			// client can wait for its own thread.
-			SynchronizationContext context = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(null);
-			WindowsFormsSynchronizationContext.AutoInstall = false;
-			PaymentsCCAWS payments = encryptedCard == null ? new PaymentsCCAWS() : new PaymentsCCAWS(encryptedCard, encryptedCard.Length);
-			using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 })
+			using (new System.Threading.Timer(PressOk, null, 100, 100))
+				return CardServiceFixture.OnThreadOfItsOwn(() => (encryptedCard == null ? new PaymentsCCAWS() : new PaymentsCCAWS(encryptedCard, encryptedCard.Length)).ProcessRequest(pairs + "|"));
+		}
+
+		void PressOk(object state)
+		{
+			try
 			{
-				user.Tick += delegate
+				foreach (Progress progress in Application.OpenForms.OfType<Progress>().Where(form => form.Visible).ToList())
 				{
-					foreach (Progress progress in Application.OpenForms.OfType<Progress>().ToList())
+					Button ok = progress.Controls.OfType<Button>().Single();
+					if (ok.Enabled)
 					{
-						Button ok = progress.Controls.OfType<Button>().Single();
-						if (ok.Enabled && progress.Visible)
-						{
-							waitedOn = progress.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray();
-							ok.PerformClick();
-						}
+						waitedOn = progress.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray();
+						ok.PerformClick();
 					}
-				};
-				user.Start();
-				try
-				{
-					return payments.ProcessRequest(pairs + "|");
 				}
-				finally
-				{
-					WindowsFormsSynchronizationContext.AutoInstall = true;
-					SynchronizationContext.SetSynchronizationContext(context);
-				}
+			}
+			catch (InvalidOperationException)
+			{
+				// The forms changed while they were read: the next tick reads them again.
 			}
 		}
 
