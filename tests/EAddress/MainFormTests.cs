@@ -101,9 +101,9 @@ namespace Vista.Tests.EAddress
 		public void StandaloneStartTakesTheSettingsAndTheCountryList()
 		{
 			// The program as its user starts it, with the shipped settings: a start that fails ends it at once.
-			using (Process program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VistaEAddress.exe") + "\"") { UseShellExecute = false }))
+			using (Process program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VistaEAddress.exe") + "\"") { UseShellExecute = false, RedirectStandardError = true }))
 			{
-				Assert.False(program.WaitForExit(5000));
+				Assert.False(program.WaitForExit(5000), program.HasExited ? program.StandardError.ReadToEnd() : null);
 				program.Kill();
 			}
 
