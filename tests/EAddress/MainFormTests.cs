@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -22,10 +20,7 @@ namespace Vista.Tests.EAddress
 
 		public AddressServiceFixture()
 		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/AddressService";
-			listener.Stop();
+			Url = "http://127.0.0.1:" + Loopback.FreePort() + "/AddressService";
 			host = Stubs.AddressService.AddressService.Start(Url, "vista", "secret");
 		}
 

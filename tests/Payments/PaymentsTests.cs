@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -19,21 +17,12 @@ namespace Vista.Tests.Payments
 	/// <summary>The card service stand-in, served on a free loopback port for the tests of a class.</summary>
 	public sealed class CardServiceFixture : IDisposable
 	{
-		public readonly string Url = "http://127.0.0.1:" + FreePort() + "/CardService";
+		public readonly string Url = "http://127.0.0.1:" + Loopback.FreePort() + "/CardService";
 		public readonly CardAuthorisationService Service;
 
 		public CardServiceFixture()
 		{
 			Service = OnThreadOfItsOwn(() => CardAuthorisationService.Start(Url));
-		}
-
-		public static int FreePort()
-		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
 		}
 
 		/// <summary>
@@ -175,7 +164,7 @@ namespace Vista.Tests.Payments
 			Assert.Contains("No URL for CCAWS service specified", waitedOn);
 			Assert.Equal((int)CardServiceErrorCode.InvalidData, Assert.Throws<CardServiceException>(() => Request("|RECORD-TYPE=Q" + Card)).ErrorID);
 			Assert.Contains("not in the correct format", Assert.Throws<Exception>(() => Request("|RECORD-TYPE=V|NUMBER=4111111111111111|EXPIRY-DATE=1230")).Message);
-			Assert.ThrowsAny<Exception>(() => Run("|URL=http://127.0.0.1:" + CardServiceFixture.FreePort() + "/CardService|RECORD-TYPE=V" + Card));
+			Assert.ThrowsAny<Exception>(() => Run("|URL=http://127.0.0.1:" + Loopback.FreePort() + "/CardService|RECORD-TYPE=V" + Card));
 		}
 
 		[Fact]

@@ -3,8 +3,6 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -33,10 +31,7 @@ namespace Vista.Tests.VWinMsg
 
         public VwinMsgTests()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            port = Loopback.FreePort();
             Assembly program = typeof(VwinMsgForm).Assembly;
             ((ApplicationSettingsBase)program.GetType("VWinMsg.Properties.Settings").GetProperty("Default").GetValue(null))["ListenPort"] = port;
             Registry.CurrentUser.CreateSubKey(@"Software\Vista\Client\" + Section).Close();
