@@ -609,6 +609,8 @@ namespace VWinMsg
 
         private void VwinMsg_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The tray icon is removed here: left to its finalizer, it outlives the message loop and the program cannot end.
+            notifyIcon.Dispose();
             listeningTcpThread.Abort();
             listeningUdpThread.Abort();
         }

@@ -164,9 +164,13 @@ namespace Vista.Tests.VWinMsg
             Click("restoreToolStripMenuItem");
             Assert.True(form.Visible);
             Assert.Equal(FormWindowState.Normal, form.WindowState);
+            bool iconRemoved = false;
+            Member<NotifyIcon>("notifyIcon").Disposed += (sender, e) => iconRemoved = true;
             Click("closeToolStripMenuItem");
             Assert.True(main.Join(10000));
             Assert.True(form.listeningTcpThread.Join(5000) && form.listeningUdpThread.Join(5000));
+            // Left to its finalizer, the tray icon outlives the message loop: the program then hangs or dies on exit.
+            Assert.True(iconRemoved);
         }
 
         [Fact]
