@@ -219,6 +219,8 @@ namespace Elsanex.Vista4gl {
             int next = this.NextFreeLogin();
 
             this.LoginsGrid.Rows[newRowIndex].Cells[RegEditForm.numColIndex].Value = next.ToString("D2");
+            // RowLeave locks the number of a new row that was left; entering it again lets it be chosen.
+            this.LoginsGrid.Rows[newRowIndex].Cells[RegEditForm.numColIndex].ReadOnly = false;
             // Marking the number New reserves it, so the next NextFreeLogin call skips it.
             this.loginStates[next] = LoginState.New;
         }

@@ -80,7 +80,8 @@ namespace Elsanex.Vista4gl
 						{
 							// Login subkeys are two-digit names "00" to "99", one slot per index;
 							// a missing number leaves its slot null. If several programs have a
-							// Logins section, the last one found wins.
+							// Logins section, the last one found wins, and the keys of the earlier ones are closed.
+							LoginKeys[logKey]?.Close();
 							LoginKeys[logKey] = loginsKey.OpenSubKey(logKey.ToString("D2"), IsWriteable);
 						}
 					}
@@ -93,15 +94,17 @@ namespace Elsanex.Vista4gl
 
 		public RegistryKey CreateLoginKey(string newLoginKeyNumber)
 		{
-			HasLogins = true;
 			// The number is parsed to pick the slot, so it must be 0 to 99, or the array index
-			// throws.
-			return LoginKeys[Convert.ToInt32(newLoginKeyNumber)] = loginsKey.CreateSubKey(newLoginKeyNumber);
+			// throws. With no Logins section there is nothing to create it in, and HasLogins stays as it is.
+			LoginKeys[Convert.ToInt32(newLoginKeyNumber)] = loginsKey.CreateSubKey(newLoginKeyNumber);
+			HasLogins = true;
+			return LoginKeys[Convert.ToInt32(newLoginKeyNumber)];
 		}
 
 		public void DeleteLoginKey(string loginKeyNumber)
 		{
-			// Passing false means a missing subkey is not an error.
+			// Passing false means a missing subkey is not an error. The slot's open key is closed first.
+			LoginKeys[Convert.ToInt32(loginKeyNumber)]?.Close();
 			loginsKey.DeleteSubKey(loginKeyNumber, false);
 			LoginKeys[Convert.ToInt32(loginKeyNumber)] = null;
 		}

@@ -197,7 +197,7 @@ namespace Elsanex.Vista4gl
 
         /// <summary>
         /// Serves caller commands until SD arrives. Each message is a two-character command,
-        /// optionally followed by a token, and ends at the first NUL byte or at 32 bytes. For
+        /// optionally followed by a token, and ends at the first NUL byte or at the bytes read (32 at most). For
         /// example, "SCFrance\0" sets the country to "France".
         /// </summary>
         private void ProcessPipe()
@@ -209,12 +209,15 @@ namespace Elsanex.Vista4gl
             {
                 while (!endOfPipe)
                 {
-                    // Read also fills the buffer for messages shorter than 32 bytes, so the NUL
-                    // scan below is what marks the real end of the message.
-                    this.pipeServer.Read(buffer, 0, buffer.Length);
+                    // The message ends at its first NUL or at the bytes read, so nothing of a longer
+                    // earlier message is taken with it. Nothing read means the caller has closed the
+                    // pipe: the IOException ends the program as a broken pipe does in PipeResults.
+                    int read = this.pipeServer.Read(buffer, 0, buffer.Length);
+                    if (read == 0)
+                        throw new System.IO.IOException("The caller has closed the pipe.");
                     int length;
 
-                    for (length = 0; length < buffer.Length; length++)
+                    for (length = 0; length < read; length++)
                         if (buffer[length] == 0)
                             break;
                     string commandToken;
@@ -348,6 +351,9 @@ namespace Elsanex.Vista4gl
                 this.modeView.Text = "Typedown mode";
                 this.searchOrSelect.Text = "Select";
                 this.searchOrSelect.Enabled = false;
+                // Removed first, so that choosing typedown again does not attach the handler twice.
+                this.address.TextChanged -= this.searchTextHandler;
+                this.postalCode.TextChanged -= this.searchTextHandler;
                 this.address.TextChanged += this.searchTextHandler;
                 this.postalCode.TextChanged += this.searchTextHandler;
             }
@@ -475,6 +481,7 @@ namespace Elsanex.Vista4gl
                 return;
             }
             lastSearch = this.address.Text + this.postalCode.Text;
+            var searched = lastSearch;
             tracer.TraceInformation("Timer calling search for " + lastSearch + " at " + logtime);
             try
             {
@@ -492,7 +499,8 @@ namespace Elsanex.Vista4gl
                 return;
             }
 
-            if (result != null)
+            // A later search, or cleared input, has replaced this one: its answer is not shown.
+            if ((result != null || gotTimeoutError) && searched == lastSearch)
                 UpdateView(result, gotTimeoutError);
         }
 

@@ -246,9 +246,13 @@ namespace VWinMsg
         private void SetRegistryValue(string sectionName, string keyName, string keyValue)
         {
             RegistryKey myReg = Registry.CurrentUser;
+            if (Array.IndexOf(sectionName.Split('\\', '/'), "..") >= 0)
+            {
+                throw new Exception("Section " + sectionName + " is not one of the client's settings");
+            }
             try
             {
-                myReg = myReg.OpenSubKey("Software\\Vista\\Client\\" + sectionName, true);
+                myReg = myReg.CreateSubKey("Software\\Vista\\Client\\" + sectionName);
                 myReg.SetValue(keyName, keyValue);
             }
             catch (Exception e)
@@ -284,7 +288,7 @@ namespace VWinMsg
 
             if (!ClientRunning)
             {
-                string WwinPath = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\VISTA\Client\Vwin").GetValue("Path", @"C:\Program Files\Northwind Systems\VISTA Client Services\").ToString();
+                string WwinPath = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\VISTA\Client\Vwin")?.GetValue("Path")?.ToString() ?? @"C:\Program Files\Northwind Systems\VISTA Client Services\";
                 WwinPath = System.IO.Path.Combine(WwinPath, "Vwin.exe");
                 Program.Log.Debug("WWin path= " + WwinPath + "\n");
 
@@ -459,24 +463,30 @@ namespace VWinMsg
 
             if (bytesRead > 0)
             {
-                Caldaria.Utilities.VWinMsgLibrary.VistaMessage message = ProcessVistaMessage(ref content, state, bytesRead);
+                state.received += bytesRead;
 
-                // Check for end-of-file tag. If it is not there, read 
-                // more data.
-                if (content.IndexOf("\0") > -1)
+                // Check for the whole message: the length its header gives, or a full buffer. If it is not
+                // there, read more data after what has arrived.
+                if (state.received >= 12 && (state.received >= BitConverter.ToInt32(state.buffer, 2) || state.received == StateObject.BufferSize))
                 {
+                    Caldaria.Utilities.VWinMsgLibrary.VistaMessage message = ProcessVistaMessage(ref content, state, state.received);
+
                     // All the data has been read from the 
                     // client. Log it and show it in the text box.
                     Program.Log.Debug("Read " + content.Length + " bytes from socket. \n Data : " + content + "\n");
                     AddToTextBox(message.data);
+                    handler.Shutdown(SocketShutdown.Both);
+                    handler.Close();
                 }
                 else
                 {
                     // Not all data received. Get more.
-                    handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0,
+                    handler.BeginReceive(state.buffer, state.received, StateObject.BufferSize - state.received, 0,
                     new AsyncCallback(ReadCallback), state);
                 }
-                handler.Shutdown(SocketShutdown.Both);
+            }
+            else
+            {
                 handler.Close();
             }
         }
@@ -510,15 +520,18 @@ namespace VWinMsg
 
             message.headerOpCode = Encoding.ASCII.GetString(state.buffer, 10, 2);
 
-            message.data = Encoding.ASCII.GetString(state.buffer, message.dataOffset, message.messageLength - message.dataOffset);
-
             try
             {
+                if (message.messageLength > bytesRead || message.dataOffset < 12)
+                {
+                    throw new Exception("Length " + message.messageLength + " and data offset " + message.dataOffset + " do not fit the " + bytesRead + " bytes received");
+                }
+                message.data = Encoding.ASCII.GetString(state.buffer, message.dataOffset, message.messageLength - message.dataOffset);
                 this.MessageReceived(message);
             }
             catch (Exception e)
             {
-                // A message refused, or one that could not be acted on, is reported in the log
+                // A message refused, one whose header does not fit it, or one that could not be acted on, is reported in the log
                 Program.Log.Error("Message " + message.headerOpCode + " not acted on", e);
             }
 

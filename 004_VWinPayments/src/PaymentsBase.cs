@@ -148,10 +148,18 @@ namespace VWinPayments
 			catch (Exception e)
 			{
 				Cleanup("Problem splitting value pairs");
-				throw new Exception("Problem splitting value pairs", e.InnerException);
+				throw new Exception("Problem splitting value pairs", e.InnerException ?? e);
 			}
 
-			operationType = getOpType();
+			try
+			{
+				operationType = getOpType();
+			}
+			catch (Exception e)
+			{
+				Cleanup(e.Message);
+				throw;
+			}
 			if (!CheckOpType(operationType))
 			{
 				resultPairs = new StringBuilder("STATUS=X|ERROR-NO=9999|ERROR-MESSAGE=");
@@ -261,7 +269,7 @@ namespace VWinPayments
 			catch (Exception e)
 			{
 				Cleanup("Unable to determine card type");
-				throw new Exception("Failure trying to determine card type", e.InnerException);
+				throw new Exception("Failure trying to determine card type", e.InnerException ?? e);
 			}
 
 			progressBox.UpdateProgress(25);
@@ -285,6 +293,7 @@ namespace VWinPayments
 				string[] expDates = pgmSettings["EXPIRY-DATE"].Split(char.Parse("-"));
 				if (expDates.Length != 2)
 				{
+					Cleanup("Expiry date not in the correct format");
 					throw new Exception("Expiry date '" + pgmSettings["EXPIRY-DATE"] + "' is not in the correct format.");
 				}
 				UpdateCardFieldValue(expDates[0], (Int32)CardFieldEnum.ExpiryMonth, ds);
@@ -313,6 +322,11 @@ namespace VWinPayments
 			if (!string.IsNullOrEmpty(pgmSettings["START-DATE"]))
 			{
 				string[] startDates = pgmSettings["START-DATE"].Split(char.Parse("-"));
+				if (startDates.Length != 2)
+				{
+					Cleanup("Start date not in the correct format");
+					throw new Exception("Start date '" + pgmSettings["START-DATE"] + "' is not in the correct format.");
+				}
 				UpdateCardFieldValue(startDates[0], (Int32)CardFieldEnum.StartMonth, ds);
 				UpdateCardFieldValue(startDates[1], (Int32)CardFieldEnum.StartYear, ds);
 			}
@@ -336,7 +350,7 @@ namespace VWinPayments
 			TryUpdateCardFieldValue("UserDefined1",		CardFieldEnum.OrderCode, ds);
 			TryUpdateCardFieldValue("UserDefined2",		CardFieldEnum.CostCentreCode, ds);
 			TryUpdateCardFieldValue("UserDefined3",		CardFieldEnum.EmployeeCode, ds);
-			TryUpdateCardFieldValue("UserDefined46",	CardFieldEnum.RequestorName, ds);
+			TryUpdateCardFieldValue("UserDefined4",		CardFieldEnum.RequestorName, ds);
 			TryUpdateCardFieldValue("UserDefined5",		CardFieldEnum.ProjectCode, ds);
 			TryUpdateCardFieldValue("ORI-TRAN-REF",		CardFieldEnum.OriTranRef, ds);
 			UpdateCardFieldValue(pgmSettings["CAPTURE-COMPLETE"], (Int32)CardFieldEnum.CaptureComplete, ds);
@@ -414,7 +428,7 @@ namespace VWinPayments
 					int endLine = lines.IndexOf("|LINE-END", startLine);
 					if (endLine < 0)
 					{
-						progressBox.UpdateMessage("Order Line End Missing");
+						Cleanup("Order Line End Missing");
 						throw new Exception("Missing LINE-END");
 					}
 					startLine++;
@@ -524,7 +538,10 @@ namespace VWinPayments
 			if (nameIndex < 0)
 			{
 				if (mandatory)
+				{
+					Cleanup("Failed to find " + paramName + "= for line " + lineIndex);
 					throw new Exception("Failed to find " + paramName + "= for line " + lineIndex);
+				}
 				else
 					return defVal;
 			}
@@ -536,7 +553,10 @@ namespace VWinPayments
 			if (endIndex < 0)
 			{
 				if (mandatory)
+				{
+					Cleanup("Failed to find terminator for " + paramName + "= for line " + lineIndex);
 					throw new Exception("Failed to find terminator for " + paramName + "= for line " + lineIndex);
+				}
 				else
 					return defVal;
 			}

@@ -427,13 +427,15 @@ namespace VWinPayments
 					throw;
 				}
 				HostData hostData;
+				// With no browser process to watch for the end of the page, the wait ends after ten minutes.
+				DateTime giveUp = DateTime.Now.AddMinutes(10);
 				do
 				{
 					Thread.Sleep(5000);
 					hostData = ccService.GetHostData(pgmSettings["CustomerId"]);
 					if (hostData != null && !string.IsNullOrWhiteSpace(hostData.Code))
 						break;
-				} while (hostProcess == null || !hostProcess.HasExited);
+				} while (hostProcess == null ? DateTime.Now < giveUp : !hostProcess.HasExited);
 				if (hostData == null)
 				{
 					progressBox.UpdateMessage("No data returned from the card service provider - please investigate.");

@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Pipes;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Elsanex.Vista4gl;
 using Elsanex.Vista4gl.eAddress;
@@ -25,6 +28,21 @@ namespace Vista.Tests.EAddress
 		}
 
 		public void Dispose() => host.Close();
+	}
+
+	/// <summary>The stand-in's answers, the one for "park" given two seconds late.</summary>
+	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+	public class SlowParkService : IAddressService
+	{
+		private readonly Stubs.AddressService.AddressService inner =
+			new Stubs.AddressService.AddressService("vista", "secret", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "addresses.txt"));
+
+		public SearchAddressResponse SearchAddress(SearchAddressRequest request)
+		{
+			if (request.Body.address == "park")
+				Thread.Sleep(2000);
+			return inner.SearchAddress(request);
+		}
 	}
 
 	/// <summary>
@@ -127,6 +145,7 @@ namespace Vista.Tests.EAddress
 		public void TypedownSearchesAfterThePauseAndTheModeButtonsClearTheInput()
 		{
 			Get<ToolStripButton>("typedownButton").PerformClick();
+			Get<ToolStripButton>("typedownButton").PerformClick();
 			Assert.Equal("Typedown mode", Get<ToolStripStatusLabel>("modeView").Text);
 			Get<TextBox>("address").Text = "bon";
 			Get<TextBox>("address").Text = "bond";
@@ -143,6 +162,65 @@ namespace Vista.Tests.EAddress
 			Get<TextBox>("address").Text = "bond";
 			PumpUntil(() => false, 1);
 			Assert.Empty(Tree);
+		}
+
+		[Fact]
+		public void TypedownShowsTheAnswerToTheLatestTextWhenAnEarlierOneAnswersLater()
+		{
+			string url = "http://127.0.0.1:" + Loopback.FreePort() + "/AddressService";
+			var host = new ServiceHost(new SlowParkService(), new Uri(url));
+			host.AddServiceEndpoint(typeof(IAddressService), new BasicHttpBinding(), "");
+			host.Open();
+			try
+			{
+				library.Url = url;
+				library.CreateClient().Wait();
+				Get<ToolStripButton>("typedownButton").PerformClick();
+				Get<TextBox>("address").Text = "park";
+				Call("ProcessInput", null, EventArgs.Empty);
+				Get<TextBox>("address").Text = "bond";
+				Call("ProcessInput", null, EventArgs.Empty);
+
+				PumpUntil(() => false, 4);
+				Assert.Equal("2 matches", Matches);
+				Assert.Equal(new[] { "Bond Street" }, Texts(Tree[0].Nodes));
+			}
+			finally
+			{
+				host.Close();
+			}
+		}
+
+		[Fact]
+		public void PipeCommandsEndAtTheBytesReadAndAClosedPipeEndsTheServing()
+		{
+			// Message-mode pipes don't exist here: a byte-mode one carries the caller's commands, one write at a time.
+			string name = "eAddressTest" + Guid.NewGuid().ToString("N");
+			using (var server = new NamedPipeServerStream(name, PipeDirection.InOut, 1, PipeTransmissionMode.Byte))
+			using (var client = new NamedPipeClientStream(".", name, PipeDirection.InOut))
+			{
+				Set("pipeServer", server);
+				Task caller = Task.Run(() =>
+				{
+					client.Connect();
+					foreach (string command in new[] { "SCFrance\0", "SCUK", "SD" })
+					{
+						client.Write(Encoding.ASCII.GetBytes(command), 0, command.Length);
+						if (command != "SD")
+							client.Read(new byte[3], 0, 3);
+					}
+				});
+				server.WaitForConnection();
+				Call("ProcessPipe");
+				Assert.True(caller.Wait(5000));
+				Assert.Equal("UK", Get<ToolStripTextBox>("pipeCountry").Text);
+
+				// Once the caller has closed the pipe, serving ends (on a thread of its own: it must not go on for ever).
+				client.Dispose();
+				Task<Exception> served = Task.Run(() => Record.Exception(() => Call("ProcessPipe")));
+				Assert.True(served.Wait(5000));
+				Assert.IsType<IOException>(served.Result.InnerException);
+			}
 		}
 
 		[Fact]

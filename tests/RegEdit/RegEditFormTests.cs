@@ -93,7 +93,7 @@ namespace Vista.Tests.RegEdit
 		}
 
 		[Fact]
-		public void StartWithoutLoginsSaysSoAndDoesNotRun()
+		public void StartWithoutLoginsSaysSoAndDoesNotRunAndNoLoginCanBeCreated()
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(@"Software\Vista\Client\Logins");
 			using (var dialogs = new Dialogs())
@@ -103,6 +103,11 @@ namespace Vista.Tests.RegEdit
 				Assert.False(form.IsRunnable);
 				Assert.Contains("expected registry keys do not exist", dialogs.Texts.Single());
 			}
+
+			// With no Logins section a login can't be created, and the registry still says it has none.
+			VistaRegistry registry = new VistaRegistry(Registry.CurrentUser);
+			Assert.ThrowsAny<Exception>(() => registry.CreateLoginKey("01"));
+			Assert.False(registry.HasLogins);
 		}
 
 		[Fact]

@@ -117,8 +117,9 @@ namespace Vista.Tests.VWinMsg
         }
 
         [Fact]
-        public void KvSetsTheValueInItsClientSectionAndRefusesAnUnknownParameter()
+        public void KvSetsTheValueInItsClientSectionCreatingItAndRefusesAnUnknownParameter()
         {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Vista\Client\" + Section);
             Tcp("KV", "SECTIONNAME=" + Section + ",KEYNAME=Printer,KEYVALUE=LPT9,COLOUR=red");
             Assert.Null(Value("Printer"));
             Assert.True(Logged("Invalid command line parameter"));
@@ -151,8 +152,23 @@ namespace Vista.Tests.VWinMsg
         {
             Tcp("KV", "SECTIONNAME=" + Section + ",KEYNAME=Via,KEYVALUE=tcp");
             Assert.Equal("SECTIONNAME=" + Section + ",KEYNAME=Via,KEYVALUE=tcp", Received);
-            Send.Send("127.0.0.1", port, true, Send.Frame("KV", "SECTIONNAME=" + Section + ",KEYNAME=Via,KEYVALUE=udp"));
+            // A datagram cut short of the length its header gives is refused, and the next one is acted on.
+            byte[] udp = Send.Frame("KV", "SECTIONNAME=" + Section + ",KEYNAME=Via,KEYVALUE=udp");
+            Send.Send("127.0.0.1", port, true, udp.Take(30).ToArray());
+            Send.Send("127.0.0.1", port, true, udp);
             Wait(() => "udp".Equals(Value("Via")));
+            Assert.True(Logged("do not fit the 30 bytes received"));
+
+            // A message that arrives in two parts is read whole before it is acted on.
+            byte[] split = Send.Frame("KV", "SECTIONNAME=" + Section + ",KEYNAME=Split,KEYVALUE=" + new string('y', 40));
+            using (var client = new System.Net.Sockets.TcpClient("127.0.0.1", port))
+            {
+                client.GetStream().Write(split, 0, 30);
+                Thread.Sleep(500);
+                client.GetStream().Write(split, 30, split.Length - 30);
+                client.GetStream().Read(new byte[1], 0, 1);
+            }
+            Assert.Equal(new string('y', 40), Value("Split"));
         }
 
         [Fact]
