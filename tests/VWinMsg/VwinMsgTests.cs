@@ -174,8 +174,10 @@ namespace Vista.Tests.VWinMsg
         [Fact]
         public void MinimisedTheWindowIsHiddenTrayRestoreShowsItAndCloseEndsTheProgram()
         {
-            // It starts minimised. (Minimising it again needs a window manager, which the test run has not.)
-            Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            // It starts minimised: read on its own thread, once its start has run there. (Minimising it again needs a
+            // window manager, which the test run has not.)
+            Wait(() => form.IsHandleCreated);
+            Assert.Equal(FormWindowState.Minimized, form.Invoke((Func<FormWindowState>)(() => form.WindowState)));
             Assert.False(form.Visible);
             Click("restoreToolStripMenuItem");
             Assert.True(form.Visible);
