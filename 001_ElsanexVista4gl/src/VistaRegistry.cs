@@ -96,9 +96,9 @@ namespace Elsanex.Vista4gl
 		{
 			// The number is parsed to pick the slot, so it must be 0 to 99, or the array index
 			// throws. With no Logins section there is nothing to create it in, and HasLogins stays as it is.
-			LoginKeys[Convert.ToInt32(newLoginKeyNumber)] = loginsKey.CreateSubKey(newLoginKeyNumber);
+			RegistryKey loginKey = LoginKeys[Convert.ToInt32(newLoginKeyNumber)] = loginsKey.CreateSubKey(newLoginKeyNumber);
 			HasLogins = true;
-			return LoginKeys[Convert.ToInt32(newLoginKeyNumber)];
+			return loginKey;
 		}
 
 		public void DeleteLoginKey(string loginKeyNumber)

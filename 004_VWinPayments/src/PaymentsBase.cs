@@ -539,8 +539,9 @@ namespace VWinPayments
 			{
 				if (mandatory)
 				{
-					Cleanup("Failed to find " + paramName + "= for line " + lineIndex);
-					throw new Exception("Failed to find " + paramName + "= for line " + lineIndex);
+					string error = "Failed to find " + paramName + "= for line " + lineIndex;
+					Cleanup(error);
+					throw new Exception(error);
 				}
 				else
 					return defVal;
@@ -554,8 +555,9 @@ namespace VWinPayments
 			{
 				if (mandatory)
 				{
-					Cleanup("Failed to find terminator for " + paramName + "= for line " + lineIndex);
-					throw new Exception("Failed to find terminator for " + paramName + "= for line " + lineIndex);
+					string error = "Failed to find terminator for " + paramName + "= for line " + lineIndex;
+					Cleanup(error);
+					throw new Exception(error);
 				}
 				else
 					return defVal;
